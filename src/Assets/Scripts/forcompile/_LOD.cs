@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DistanceLodSwitch : MonoBehaviour
+{
+	public float distanceLOD;
+
+	public DistanceLodSwitch()
+	{
+		distanceLOD = 10f;
+	}
+
+	public virtual void Update()
+	{
+		float num = Vector3.Distance(Camera.main.transform.position, transform.position);
+
+		if (!(num >= distanceLOD))
+		{
+			GetComponent<Renderer>().enabled = true;
+			gameObject.layer = 0;
+		}
+		else
+		{
+			GetComponent<Renderer>().enabled = false;
+			gameObject.layer = 2;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

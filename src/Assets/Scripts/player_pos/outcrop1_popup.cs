@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class outcrop1_popup : MonoBehaviour
+{
+	public Rect windowRect;
+
+	public bool GUIEnabled;
+
+	public bool CamEnabled;
+
+	public GUISkin mySkin;
+
+	public Texture OutcropTexture;
+
+	public Texture FossilTexture;
+
+	public string summary;
+
+	public string bedding;
+
+	public string foliation;
+
+	public string intersection;
+
+	public outcrop1_popup()
+	{
+		windowRect = new Rect((float)50, (float)50, (float)1000, (float)600);
+		summary = "Bacon ipsum dolor sit amet kevin tongue meatball strip steak corned beef capicola. Chicken ham hock tenderloin corned beef ham pork belly short loin flank shoulder cow pork chop. Beef ribs leberkas meatloaf t-bone swine pork chop pancetta cow beef shankle ham hock bresaola bacon jerky. Tri-tip chuck ham hock andouille beef ribs kielbasa, chicken bacon short loin frankfurter shank. Short ribs rump sirloin kielbasa, bresaola meatloaf capicola filet mignon beef boudin pork chop. Fatback chicken andouille, hamburger prosciutto kevin turkey chuck. Turducken turkey swine sirloin salami.";
+		bedding = " ";
+		foliation = " ";
+		intersection = " ";
+	}
+
+	public virtual void OnGUI()
+	{
+		if (GUIEnabled)
+		{
+			GUI.skin = mySkin;
+			windowRect = GUI.Window(0, windowRect, DoMyWindow, string.Empty);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
