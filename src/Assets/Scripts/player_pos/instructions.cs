@@ -31,6 +31,15 @@ public partial class instructions : MonoBehaviour
 		}
 	}
 
+	public virtual void DoMyWindow(int windowID)
+	{
+		GUI.DrawTexture(new Rect((float)250, (float)20, (float)200, (float)100), Logo);
+		GUI.Label(new Rect((float)20, (float)140, (float)660, (float)400), instruction);
+
+		if (GUI.Button(new Rect((float)300, (float)550, (float)100, (float)30), "Close"))
+			GUIEnabled = false;
+	}
+
 	public virtual void Main()
 	{
 	}

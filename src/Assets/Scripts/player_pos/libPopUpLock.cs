@@ -64,6 +64,32 @@ public partial class OutcropNotebook : MonoBehaviour
 		}
 	}
 
+	public virtual void OnMouseDown()
+	{
+		GUIEnabled = true;
+		audio.Play();
+	}
+
+	public virtual void DoMyWindow(int windowID)
+	{
+		GUI.DrawTexture(new Rect((float)10, (float)20, (float)480, (float)260), OutcropTexture);
+		GUI.Label(new Rect((float)10, (float)285, (float)235, (float)20), Lithology1);
+		GUI.Label(new Rect((float)255, (float)285, (float)235, (float)20), Lithology2);
+		GUI.Label(new Rect((float)10, (float)310, (float)480, (float)90), outcropdisc);
+		GUI.Label(new Rect((float)10, (float)405, (float)480, (float)60), FieldSketchNote);
+		GUI.Label(new Rect((float)10, (float)470, (float)160, (float)40), "Bedding: " + bedding);
+		GUI.Label(new Rect((float)170, (float)470, (float)160, (float)40), "Cleavage: " + cleavage);
+		GUI.Label(new Rect((float)330, (float)470, (float)160, (float)40), "Intersection: " + intersection);
+		GUI.Label(new Rect((float)510, (float)20, (float)480, (float)200), summary);
+		GUI.DrawTexture(new Rect((float)510, (float)230, (float)235, (float)235), FossilTexture);
+		GUI.Label(new Rect((float)510, (float)470, (float)235, (float)20), fossil1);
+		GUI.DrawTexture(new Rect((float)755, (float)230, (float)235, (float)235), FossilTexture2);
+		GUI.Label(new Rect((float)755, (float)470, (float)235, (float)20), fossil2);
+
+		if (GUI.Button(new Rect((float)450, (float)560, (float)100, (float)30), "Close"))
+			GUIEnabled = false;
+	}
+
 	public virtual void Main()
 	{
 	}

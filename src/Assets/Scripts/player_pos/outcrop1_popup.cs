@@ -42,6 +42,24 @@ public partial class outcrop1_popup : MonoBehaviour
 		}
 	}
 
+	public virtual void OnMouseDown()
+	{
+		GUIEnabled = true;
+	}
+
+	public virtual void DoMyWindow(int windowID)
+	{
+		GUI.DrawTexture(new Rect((float)10, (float)20, (float)480, (float)300), OutcropTexture);
+		GUI.Label(new Rect((float)510, (float)20, (float)480, (float)300), summary);
+		GUI.Label(new Rect((float)10, (float)330, (float)160, (float)40), "Bedding: " + bedding);
+		GUI.Label(new Rect((float)170, (float)330, (float)160, (float)40), "Foliation: " + foliation);
+		GUI.Label(new Rect((float)330, (float)330, (float)160, (float)40), "Intersection: " + intersection);
+		GUI.DrawTexture(new Rect((float)510, (float)330, (float)235, (float)200), FossilTexture);
+
+		if (GUI.Button(new Rect((float)450, (float)560, (float)100, (float)30), "Close"))
+			GUIEnabled = false;
+	}
+
 	public virtual void Main()
 	{
 	}
