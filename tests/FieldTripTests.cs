@@ -94,6 +94,13 @@ public class FieldTripTests
 	}
 
 	[Fact]
+	public void GpsClockRollsOverTo1Minute()
+	{
+		Frames("wait 30", "wait 30.5");
+		Assert.EndsWith("Time Elapsed: 1:00", GpsText());
+	}
+
+	[Fact]
 	public void WaterTexturesScrollWithTime()
 	{
 		string output = Frames("wait 10");
@@ -178,6 +185,14 @@ public class FieldTripTests
 		Frames("t");
 		Assert.Equal(new Vector3(-1000f, 50f, 0f), GameObject.Find("MapCamera").transform.position);
 		Assert.Equal(new Vector3(-1000f, 0f, 0f), GameObject.Find("OrbitTarget").transform.position);
+	}
+
+	[Fact]
+	public void TTwiceBringsTheCameraAndOrbitTargetBack()
+	{
+		Frames("t", "t");
+		Assert.Equal(new Vector3(0f, 0f, 0f), GameObject.Find("MapCamera").transform.position);
+		Assert.Equal(new Vector3(0f, 0f, 0f), GameObject.Find("OrbitTarget").transform.position);
 	}
 
 	[Fact]

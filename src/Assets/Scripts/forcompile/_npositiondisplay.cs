@@ -101,6 +101,7 @@ public class CoordinateDisplay : MonoBehaviour
 		{
 			minutes++;
 			sec = 0f;
+			seconds = "00";
 		}
 
 		time = minutes + ":" + seconds;

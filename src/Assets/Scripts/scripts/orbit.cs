@@ -53,6 +53,7 @@ public class CameraOffsetToggle : MonoBehaviour
 
 				orbitcampos.position = vector5;
 				offsetmap = -offsetmap;
+				offsetdrop = -offsetdrop;
 			}
 			else
 			{
@@ -82,6 +83,7 @@ public class CameraOffsetToggle : MonoBehaviour
 
 				orbitcampos.position = vector11;
 				offsetmap = -offsetmap;
+				offsetdrop = -offsetdrop;
 			}
 		}
 	}
