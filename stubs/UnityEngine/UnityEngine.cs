@@ -136,12 +136,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component
 		{
-			return (T)GetComponent(typeof(T));
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return components.Find(type.IsInstanceOfType);
+			return (T)components.Find(typeof(T).IsInstanceOfType);
 		}
 
 		// Unity's way of calling Start, Update, OnGUI, OnMouseDown, OnMouseUp and OnTriggerEnter.
@@ -164,11 +159,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
 		}
 	}
 

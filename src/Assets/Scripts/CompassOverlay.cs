@@ -20,13 +20,13 @@ public class CompassOverlay : MonoBehaviour
 
 	public CompassOverlay()
 	{
-		compassPos = new Rect((float)10, (float)10, (float)300, (float)300);
+		compassPos = new Rect(10, 10, 300, 300);
 	}
 
 	public virtual void Start()
 	{
-		compassSize = (float)Screen.width / 2.5f;
-		compassPos = new Rect((float)Screen.width - compassSize / 1.25f, (float)Screen.height - compassSize / 1.8f, compassSize, compassSize);
+		compassSize = Screen.width / 2.5f;
+		compassPos = new Rect(Screen.width - compassSize / 1.25f, Screen.height - compassSize / 1.8f, compassSize, compassSize);
 	}
 
 	public virtual void OnGUI()

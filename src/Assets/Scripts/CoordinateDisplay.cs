@@ -61,7 +61,7 @@ public class CoordinateDisplay : MonoBehaviour
 	public virtual void Start()
 	{
 		lastPosition = player.position;
-		((TextMesh)GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = Color.black;
+		GetComponent<TextMesh>().GetComponent<Renderer>().material.color = Color.black;
 	}
 
 	public virtual void Update()
@@ -108,7 +108,7 @@ public class CoordinateDisplay : MonoBehaviour
 		travelled = Mathf.Round(distanceTravelled);
 
 		coordinates = " GPS: \n \n Eastings: " + eastingText + " " + "\n Northings: " + northingText + " " + "\n Elev: " + elevationText + " m" + "\n \n Time Elapsed: " + time;
-		((TextMesh)GetComponent(typeof(TextMesh))).text = coordinates;
+		GetComponent<TextMesh>().text = coordinates;
 	}
 
 	public virtual void Main()

@@ -42,7 +42,7 @@ public partial class OutcropNotebook : MonoBehaviour
 
 	public OutcropNotebook()
 	{
-		windowRect = new Rect((float)0, (float)0, (float)1000, (float)600);
+		windowRect = new Rect(0, 0, 1000, 600);
 		outcropdisc = "FILL ME IN ***** Bacon ipsum dolor sit amet kevin tongue meatball strip steak corned beef capicola. Chicken ham hock tenderloin corned beef ham pork belly short loin flank";
 		summary = "FILL ME IN **** Bacon ipsum dolor sit amet kevin tongue meatball strip steak corned beef capicola. Chicken ham hock tenderloin corned beef ham pork belly short loin flank shoulder cow pork chop. Beef ribs leberkas meatloaf t-bone swine pork chop pancetta cow beef shankle ham hock bresaola bacon jerky. Tri-tip chuck ham hock andouille beef ribs kielbasa, chicken bacon short loin frankfurter shank.";
 		Lithology1 = "Litho Caption";
@@ -72,21 +72,21 @@ public partial class OutcropNotebook : MonoBehaviour
 
 	public virtual void DoMyWindow(int windowID)
 	{
-		GUI.DrawTexture(new Rect((float)10, (float)20, (float)480, (float)260), OutcropTexture);
-		GUI.Label(new Rect((float)10, (float)285, (float)235, (float)20), Lithology1);
-		GUI.Label(new Rect((float)255, (float)285, (float)235, (float)20), Lithology2);
-		GUI.Label(new Rect((float)10, (float)310, (float)480, (float)90), outcropdisc);
-		GUI.Label(new Rect((float)10, (float)405, (float)480, (float)60), FieldSketchNote);
-		GUI.Label(new Rect((float)10, (float)470, (float)160, (float)40), "Bedding: " + bedding);
-		GUI.Label(new Rect((float)170, (float)470, (float)160, (float)40), "Cleavage: " + cleavage);
-		GUI.Label(new Rect((float)330, (float)470, (float)160, (float)40), "Intersection: " + intersection);
-		GUI.Label(new Rect((float)510, (float)20, (float)480, (float)200), summary);
-		GUI.DrawTexture(new Rect((float)510, (float)230, (float)235, (float)235), FossilTexture);
-		GUI.Label(new Rect((float)510, (float)470, (float)235, (float)20), fossil1);
-		GUI.DrawTexture(new Rect((float)755, (float)230, (float)235, (float)235), FossilTexture2);
-		GUI.Label(new Rect((float)755, (float)470, (float)235, (float)20), fossil2);
+		GUI.DrawTexture(new Rect(10, 20, 480, 260), OutcropTexture);
+		GUI.Label(new Rect(10, 285, 235, 20), Lithology1);
+		GUI.Label(new Rect(255, 285, 235, 20), Lithology2);
+		GUI.Label(new Rect(10, 310, 480, 90), outcropdisc);
+		GUI.Label(new Rect(10, 405, 480, 60), FieldSketchNote);
+		GUI.Label(new Rect(10, 470, 160, 40), "Bedding: " + bedding);
+		GUI.Label(new Rect(170, 470, 160, 40), "Cleavage: " + cleavage);
+		GUI.Label(new Rect(330, 470, 160, 40), "Intersection: " + intersection);
+		GUI.Label(new Rect(510, 20, 480, 200), summary);
+		GUI.DrawTexture(new Rect(510, 230, 235, 235), FossilTexture);
+		GUI.Label(new Rect(510, 470, 235, 20), fossil1);
+		GUI.DrawTexture(new Rect(755, 230, 235, 235), FossilTexture2);
+		GUI.Label(new Rect(755, 470, 235, 20), fossil2);
 
-		if (GUI.Button(new Rect((float)450, (float)560, (float)100, (float)30), "Close"))
+		if (GUI.Button(new Rect(450, 560, 100, 30), "Close"))
 			GUIEnabled = false;
 	}
 

@@ -18,7 +18,7 @@ public partial class instructions : MonoBehaviour
 
 	public instructions()
 	{
-		windowRect = new Rect((float)300, (float)50, (float)700, (float)600);
+		windowRect = new Rect(300, 50, 700, 600);
 		instruction = "INSTRUCTIONS: \n Walk around the Landscape - when you are close to an outcrop use the mouse to click on the rock to reveal notebook. \n \n \n CONTROLS: \n Use Mouse to move your head and your heading \n Arrow Keys or WASD Keys - control movement \n G - to toggle GPS Unit \n C - to toggle Compass \n";
 	}
 
@@ -33,10 +33,10 @@ public partial class instructions : MonoBehaviour
 
 	public virtual void DoMyWindow(int windowID)
 	{
-		GUI.DrawTexture(new Rect((float)250, (float)20, (float)200, (float)100), Logo);
-		GUI.Label(new Rect((float)20, (float)140, (float)660, (float)400), instruction);
+		GUI.DrawTexture(new Rect(250, 20, 200, 100), Logo);
+		GUI.Label(new Rect(20, 140, 660, 400), instruction);
 
-		if (GUI.Button(new Rect((float)300, (float)550, (float)100, (float)30), "Close"))
+		if (GUI.Button(new Rect(300, 550, 100, 30), "Close"))
 			GUIEnabled = false;
 	}
 

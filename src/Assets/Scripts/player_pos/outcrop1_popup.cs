@@ -26,7 +26,7 @@ public partial class outcrop1_popup : MonoBehaviour
 
 	public outcrop1_popup()
 	{
-		windowRect = new Rect((float)50, (float)50, (float)1000, (float)600);
+		windowRect = new Rect(50, 50, 1000, 600);
 		summary = "Bacon ipsum dolor sit amet kevin tongue meatball strip steak corned beef capicola. Chicken ham hock tenderloin corned beef ham pork belly short loin flank shoulder cow pork chop. Beef ribs leberkas meatloaf t-bone swine pork chop pancetta cow beef shankle ham hock bresaola bacon jerky. Tri-tip chuck ham hock andouille beef ribs kielbasa, chicken bacon short loin frankfurter shank. Short ribs rump sirloin kielbasa, bresaola meatloaf capicola filet mignon beef boudin pork chop. Fatback chicken andouille, hamburger prosciutto kevin turkey chuck. Turducken turkey swine sirloin salami.";
 		bedding = " ";
 		foliation = " ";
@@ -49,14 +49,14 @@ public partial class outcrop1_popup : MonoBehaviour
 
 	public virtual void DoMyWindow(int windowID)
 	{
-		GUI.DrawTexture(new Rect((float)10, (float)20, (float)480, (float)300), OutcropTexture);
-		GUI.Label(new Rect((float)510, (float)20, (float)480, (float)300), summary);
-		GUI.Label(new Rect((float)10, (float)330, (float)160, (float)40), "Bedding: " + bedding);
-		GUI.Label(new Rect((float)170, (float)330, (float)160, (float)40), "Foliation: " + foliation);
-		GUI.Label(new Rect((float)330, (float)330, (float)160, (float)40), "Intersection: " + intersection);
-		GUI.DrawTexture(new Rect((float)510, (float)330, (float)235, (float)200), FossilTexture);
+		GUI.DrawTexture(new Rect(10, 20, 480, 300), OutcropTexture);
+		GUI.Label(new Rect(510, 20, 480, 300), summary);
+		GUI.Label(new Rect(10, 330, 160, 40), "Bedding: " + bedding);
+		GUI.Label(new Rect(170, 330, 160, 40), "Foliation: " + foliation);
+		GUI.Label(new Rect(330, 330, 160, 40), "Intersection: " + intersection);
+		GUI.DrawTexture(new Rect(510, 330, 235, 200), FossilTexture);
 
-		if (GUI.Button(new Rect((float)450, (float)560, (float)100, (float)30), "Close"))
+		if (GUI.Button(new Rect(450, 560, 100, 30), "Close"))
 			GUIEnabled = false;
 	}
 
