@@ -41,21 +41,21 @@ public class CompassOverlay : MonoBehaviour
 
 			GUI.color = color;
 
-			Vector2 vector2 = new Vector2(compassPos.x + compassPos.width / 2f, compassPos.y + compassPos.height / 2f);
+			Vector2 pivot = new Vector2(compassPos.x + compassPos.width / 2f, compassPos.y + compassPos.height / 2f);
 
-			Matrix4x4 matrix4x4 = GUI.matrix;
+			Matrix4x4 matrix = GUI.matrix;
 
-			GUIUtility.RotateAroundPivot(-angle, vector2);
+			GUIUtility.RotateAroundPivot(-angle, pivot);
 
 			GUI.DrawTexture(compassPos, compass);
 
-			GUI.matrix = matrix4x4;
+			GUI.matrix = matrix;
 
-			Color color4 = GUI.color;
+			Color needleColor = GUI.color;
 
-			color4.a = 1f;
+			needleColor.a = 1f;
 
-			GUI.color = color4;
+			GUI.color = needleColor;
 
 			GUI.DrawTexture(compassPos, needle);
 		}

@@ -13,9 +13,9 @@ public class DistanceLodSwitch : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Vector3.Distance(Camera.main.transform.position, transform.position);
+		float distance = Vector3.Distance(Camera.main.transform.position, transform.position);
 
-		if (!(num >= distanceLOD))
+		if (!(distance >= distanceLOD))
 		{
 			GetComponent<Renderer>().enabled = true;
 			gameObject.layer = 0;

@@ -16,10 +16,8 @@ public class GPS_reveal : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-
 		if (Input.GetKeyDown(KeyCode.G))
-			if (heldup == flag)
+			if (heldup)
 			{
 				heldup = false;
 				GetComponent<Animation>().CrossFade(gpsdown);

@@ -13,12 +13,12 @@ public class UVScroller_water : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Time.time * scrollSpeed;
+		float offset = Time.time * scrollSpeed;
 
 		Material material = GetComponent<Renderer>().material;
-		material.SetTextureOffset("_MainTex", new Vector2(num * 0.5f, num * 1f));
-		material.SetTextureOffset("_HeightTex", new Vector2(num / 2f, num));
-		material.SetTextureOffset("_FoamTex", new Vector2(num / 4f, num * 1f));
+		material.SetTextureOffset("_MainTex", new Vector2(offset * 0.5f, offset));
+		material.SetTextureOffset("_HeightTex", new Vector2(offset / 2f, offset));
+		material.SetTextureOffset("_FoamTex", new Vector2(offset / 4f, offset));
 	}
 
 	public virtual void Main()

@@ -29,27 +29,21 @@ public class CameraOffsetToggle : MonoBehaviour
 			{
 				toggled = !toggled;
 
-				float num = transform.position.x - offsetmap;
-
 				Vector3 vector = transform.position;
 
-				vector.x = num;
+				vector.x -= offsetmap;
 
 				transform.position = vector;
 
-				float num2 = transform.position.y + offsetdrop;
-
 				Vector3 vector3 = transform.position;
 
-				vector3.y = num2;
+				vector3.y += offsetdrop;
 
 				transform.position = vector3;
 
-				float num3 = orbitcampos.position.x - offsetmap;
-
 				Vector3 vector5 = orbitcampos.position;
 
-				vector5.x = num3;
+				vector5.x -= offsetmap;
 
 				orbitcampos.position = vector5;
 				offsetmap = -offsetmap;
@@ -59,27 +53,21 @@ public class CameraOffsetToggle : MonoBehaviour
 			{
 				toggled = !toggled;
 
-				float num4 = transform.position.x - offsetmap;
-
 				Vector3 vector7 = transform.position;
 
-				vector7.x = num4;
+				vector7.x -= offsetmap;
 
 				transform.position = vector7;
 
-				float num5 = transform.position.y + offsetdrop;
-
 				Vector3 vector9 = transform.position;
 
-				vector9.y = num5;
+				vector9.y += offsetdrop;
 
 				transform.position = vector9;
 
-				float num6 = orbitcampos.position.x - offsetmap;
-
 				Vector3 vector11 = orbitcampos.position;
 
-				vector11.x = num6;
+				vector11.x -= offsetmap;
 
 				orbitcampos.position = vector11;
 				offsetmap = -offsetmap;

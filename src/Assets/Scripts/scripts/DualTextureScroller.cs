@@ -13,10 +13,10 @@ public class DualTextureScroller : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Time.time * scrollSpeed;
+		float offset = Time.time * scrollSpeed;
 
-		GetComponent<Renderer>().material.SetTextureOffset("_MainTex", new Vector2(0f, -num));
-		GetComponent<Renderer>().material.SetTextureOffset("_BumpMap", new Vector2(0f, -num + 0.08f));
+		GetComponent<Renderer>().material.SetTextureOffset("_MainTex", new Vector2(0f, -offset));
+		GetComponent<Renderer>().material.SetTextureOffset("_BumpMap", new Vector2(0f, -offset + 0.08f));
 	}
 
 	public virtual void Main()
