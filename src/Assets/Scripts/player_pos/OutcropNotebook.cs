@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class OutcropNotebook : MonoBehaviour
+public class OutcropNotebook : MonoBehaviour
 {
 	public Rect windowRect;
 

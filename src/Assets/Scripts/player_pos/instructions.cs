@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class instructions : MonoBehaviour
+public class instructions : MonoBehaviour
 {
 	public Rect windowRect;
 

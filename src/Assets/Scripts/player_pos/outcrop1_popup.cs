@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class outcrop1_popup : MonoBehaviour
+public class outcrop1_popup : MonoBehaviour
 {
 	public Rect windowRect;
 
